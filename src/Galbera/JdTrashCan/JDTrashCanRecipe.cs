@@ -1,3 +1,4 @@
+using Eco.Gameplay.Components;
 using Eco.Gameplay.Economy;
 using Eco.Gameplay.Items;
 using Eco.Gameplay.Skills;
@@ -28,6 +29,7 @@ namespace Eco.Mods.Galbera.JdTrashCan
             // The base craft time is 100, adjusted by Smith skill and the smelting speed talent.
             CraftMinutes = CreateCraftTimeValue(typeof(JDTrashCanRecipe), Item.Get<JDTrashCanItem>().UILink(), 100, typeof(SmithSkill),typeof(SmeltingFocusedSpeedTalent));
             this.Initialize(Localizer.DoStr("TrashCan"), typeof(JDTrashCanRecipe));
+            CraftingComponent.AddRecipe(typeof(AnvilObject), (Recipe)this);
         }
     }
 }
