@@ -91,11 +91,12 @@ namespace Eco.Gameplay.Items
 
         public void RemoveItems(Type itemType, int quantity, User user)
         {
-            if (stacks.Where(s => s.Item != null && s.Item.Type == itemType).Sum(s => s.Quantity) < quantity)
+            var matching = stacks.Where(s => s.Item != null && s.Item.Type == itemType).ToList();
+            if (matching.Sum(s => s.Quantity) < quantity)
             {
                 throw new InvalidOperationException("Not enough " + itemType.Name);
             }
-            foreach (var stack in stacks.Where(s => s.Item != null && s.Item.Type == itemType))
+            foreach (var stack in matching)
             {
                 var taken = Math.Min(stack.Quantity, quantity);
                 stack.Quantity -= taken;
