@@ -100,7 +100,7 @@ namespace Eco.Mods.TechTree
             this.CraftMinutes = craftMinutes;
             this.Initialize("TrashCan", typeof(JDTrashCanRecipe));
             // Makes the recipe craftable only at an anvil.
-            CraftingComponent.AddRecipe(typeof(AnvilObject), (Recipe)this);
+            CraftingComponent.AddRecipe(typeof(AnvilObject), this);
         }
     }
 }

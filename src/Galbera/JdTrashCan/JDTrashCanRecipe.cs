@@ -29,7 +29,7 @@ namespace Eco.Mods.Galbera.JdTrashCan
             // The base craft time is 100, adjusted by Smith skill and the smelting speed talent.
             CraftMinutes = CreateCraftTimeValue(typeof(JDTrashCanRecipe), Item.Get<JDTrashCanItem>().UILink(), 100, typeof(SmithSkill),typeof(SmeltingFocusedSpeedTalent));
             this.Initialize(Localizer.DoStr("TrashCan"), typeof(JDTrashCanRecipe));
-            CraftingComponent.AddRecipe(typeof(AnvilObject), (Recipe)this);
+            CraftingComponent.AddRecipe(typeof(AnvilObject), this);
         }
     }
 }
